@@ -1,0 +1,13 @@
+using Models.Base;
+
+namespace Models.Housing
+{
+    public class StaffRoomsTypesModel :IAuditModel
+    {
+        public byte RoomTypeCode { get; set; }
+        public string Name { get; set; }
+        public string Arabic_Name { get; set; }
+        
+
+    }
+}
